@@ -22,8 +22,8 @@ namespace ProgressCircleControl
         private int spokeCount = 4;
         private Brush pieBrush = System.Drawing.Brushes.LawnGreen;
         /// <summary>
-        /// count is the alpha of the blink disc, stepped down from 255 by 5 per tick; blink counts
-        /// finished fades.
+        /// count is the alpha of the blink disc, stepped down from 255 by BlinkSpeed per tick; blink
+        /// counts finished fades.
         /// </summary>
         private int value = 0, blink = 0, count = 255;
 
@@ -62,8 +62,7 @@ namespace ProgressCircleControl
             }
             set
             {
-                // Kept in 1..255; the tick handler does not read it, so it has no visible effect
-                // here.
+                // Kept in 1..255, the alpha step of each tick.
                 if (value > 0 && value < 256)
                     blinkSpeed = value;
             }
@@ -143,12 +142,17 @@ namespace ProgressCircleControl
                 if (value > 100)
                     value = 100;
                 this.value = value;
-                Refresh();
-                // Only exactly 100 starts the blink; any lower value stops a blink in progress.
+                // Only exactly 100 starts the blink; any lower value stops a blink in progress
+                // and resets it, so the next one fades BlinkCount times again.
                 if (value == 100 && BlinkCount!=0)
                     timer.Start();
                 else if (timer.Enabled)
+                {
                     timer.Stop();
+                    blink = 0;
+                    count = 255;
+                }
+                Refresh();
             }
         }
 
@@ -156,11 +160,11 @@ namespace ProgressCircleControl
         {
             this.DoubleBuffered = true;
             Width = 32;
-            ForeColor = Color.FromArgb(146, 223, 99);
             // Spoke pen and pie brush are created per instance so later colour changes do not
             // alter the shared Pens and Brushes objects.
             spokePen = new Pen(BackColor, 1.0f);
             pieBrush = new SolidBrush(ForeColor);
+            ForeColor = Color.FromArgb(146, 223, 99);
 
             BackColor = Color.White;
             ForeColor = Color.LawnGreen;
@@ -191,17 +195,17 @@ namespace ProgressCircleControl
             }
             else
             {
-                // 255 / 5 = 51 ticks per fade, about 510 ms at a 10 ms interval, so count reaches
-                // exactly 0; a step that does not divide 255 would skip 0 and never end the fade.
-                count -= 5;
-                if (count == 0)
+                // 255 / BlinkSpeed ticks per fade, rounded up; a step that does not divide 255 ends
+                // the fade below 0.
+                count -= blinkSpeed;
+                if (count <= 0)
                 {
                     count = 255;
                     blink++;
                 }
                 else
                 {
-                    // The frame at alpha 0 is not repainted; the counter resets to 255 first.
+                    // The last frame of a fade is not repainted; the counter resets to 255 first.
                     Refresh();
                 }
             }
