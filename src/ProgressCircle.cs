@@ -319,5 +319,21 @@ namespace ProgressCircleControl
                 drawIcon(canvasGraphic, icon);
             e.Graphics.DrawImageUnscaled(canvas, (ClientSize.Width - canvas.Width) / 2, (ClientSize.Height - canvas.Height) / 2);
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            // Stops the timer and releases the per-instance canvas, pen and brush.
+            if (disposing)
+            {
+                timer.Dispose();
+                if (canvasGraphic != null)
+                    canvasGraphic.Dispose();
+                if (canvas != null)
+                    canvas.Dispose();
+                spokePen.Dispose();
+                pieBrush.Dispose();
+            }
+            base.Dispose(disposing);
+        }
     }
 }
