@@ -22,10 +22,10 @@ namespace ProgressCircleControl
         private int spokeCount = 4;
         private Brush pieBrush = System.Drawing.Brushes.LawnGreen;
         /// <summary>
-        /// count is the alpha of the blink disc, stepped down from 255 by BlinkSpeed per tick; blink
-        /// counts finished fades.
+        /// alpha of the blink disc, stepped down from 255 by BlinkSpeed per tick; blink counts
+        /// finished fades.
         /// </summary>
-        private int value = 0, blink = 0, count = 255;
+        private int value = 0, blink = 0, alpha = 255;
 
         [
         Description("Blink count. 0 for disable."),
@@ -150,7 +150,7 @@ namespace ProgressCircleControl
                 {
                     timer.Stop();
                     blink = 0;
-                    count = 255;
+                    alpha = 255;
                 }
                 Refresh();
             }
@@ -189,7 +189,7 @@ namespace ProgressCircleControl
             if (blink == BlinkCount)
             {
                 blink = 0;
-                count = 255;
+                alpha = 255;
                 timer.Stop();
                 Refresh();
             }
@@ -197,10 +197,10 @@ namespace ProgressCircleControl
             {
                 // 255 / BlinkSpeed ticks per fade, rounded up; a step that does not divide 255 ends
                 // the fade below 0.
-                count -= blinkSpeed;
-                if (count <= 0)
+                alpha -= blinkSpeed;
+                if (alpha <= 0)
                 {
-                    count = 255;
+                    alpha = 255;
                     blink++;
                 }
                 else
@@ -308,7 +308,7 @@ namespace ProgressCircleControl
             // While blinking, a full disc fading from opaque ForeColor replaces the pie.
             if (timer.Enabled && blink != BlinkCount)
             {
-                ((SolidBrush)pieBrush).Color = Color.FromArgb(count, ForeColor.R, ForeColor.G, ForeColor.B);
+                ((SolidBrush)pieBrush).Color = Color.FromArgb(alpha, ForeColor.R, ForeColor.G, ForeColor.B);
                 canvasGraphic.FillEllipse(pieBrush, rect);
                 ((SolidBrush)pieBrush).Color = ForeColor;
             }
